@@ -25,9 +25,7 @@ namespace XMIView
             var r = Un4seen.BassMOD.BassMOD.BASSMOD_Init(-1, 44100, BASSInit.BASS_DEVICE_DEFAULT);
 
 
-            // The list index is shifted by one, so list entry 0 reads folderNames[1]; with no
-            // selection, -1 becomes 0.
-            int numIndex = MyProject.Forms.Form1.lstFiles.SelectedIndex + 1;
+            int numIndex = MyProject.Forms.Form1.lstFiles.SelectedIndex;
             if (numIndex < 0 || numIndex >= MyProject.Forms.Form1.folderNames.Length)
             {
                 MessageBox.Show("Invalid selection.");
@@ -47,8 +45,9 @@ namespace XMIView
                 proc.StartInfo.FileName = Application.StartupPath + @"\" + "xmi_to_midi.exe";
                 proc.StartInfo.CreateNoWindow = true;
                 proc.StartInfo.UseShellExecute = false;
+                proc.StartInfo.WorkingDirectory = Application.StartupPath;
                 // Arguments are relative names, resolved against the tool's working directory.
-                proc.StartInfo.Arguments = "temp" + Module2.numXMI + " temp" + Module2.numXMI + ".midi";
+                proc.StartInfo.Arguments = "temp" + Module2.numXMI + ".xmi temp" + Module2.numXMI + ".midi";
 
                 if (!proc.Start())
                 {
