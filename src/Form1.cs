@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Un4seen.BassMOD;
 
 namespace XMIView
 {
@@ -26,8 +27,10 @@ namespace XMIView
             Button2.Click += (sender, e) => Module1.StartProcessing();
             Button4.Text = "Stop";
             Button4.Enabled = false;
+            Button4.Click += Button4_Click;
             Button5.Text = "Pause";
             Button5.Enabled = false;
+            Button5.Click += Button5_Click;
 
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             buttons.Controls.AddRange(new Control[] { Button1, Button2, Button4, Button5 });
@@ -47,6 +50,28 @@ namespace XMIView
                 lstFiles.Items.Clear();
                 foreach (string name in folderNames)
                     lstFiles.Items.Add(Path.GetFileName(name));
+            }
+        }
+
+        private void Button4_Click(object sender, EventArgs e)
+        {
+            Module2.Player.controls.stop();
+            BassMOD.BASSMOD_MusicStop();
+        }
+
+        private void Button5_Click(object sender, EventArgs e)
+        {
+            if (Button5.Text == "Pause")
+            {
+                Module2.Player.controls.pause();
+                BassMOD.BASSMOD_MusicPause();
+                Button5.Text = "Resume";
+            }
+            else
+            {
+                Module2.Player.controls.play();
+                BassMOD.BASSMOD_MusicPlay();
+                Button5.Text = "Pause";
             }
         }
     }

@@ -49,5 +49,10 @@ namespace Un4seen.BassMOD
         {
             return false;
         }
+
+        public static bool BASSMOD_MusicPause()
+        {
+            return false;
+        }
     }
 }

@@ -23,5 +23,9 @@ namespace WMPLib
         public void stop()
         {
         }
+
+        public void pause()
+        {
+        }
     }
 }
