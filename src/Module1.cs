@@ -56,9 +56,15 @@ namespace XMIView
                 // Waits at most 60 seconds for the converter, then kills it so the form cannot
                 // hang indefinitely.
                 proc.WaitForExit(60000);
+                bool converted = proc.HasExited && proc.ExitCode == 0;
                 if (!proc.HasExited)
                     proc.Kill();
                 proc.Close();
+                if (!converted)
+                {
+                    MessageBox.Show("Conversion failed: " + sfile);
+                    return;
+                }
             }
             Module2.XmFileData = File.ReadAllBytes(Application.StartupPath + @"\" + "temp" + Module2.numXMI + ".midi");
 

@@ -31,6 +31,19 @@ namespace XMIView.Tests
             Module1.StartProcessing();
 
             Assert.Equal(Application.StartupPath + @"\temp" + (n + 1) + ".midi", Module2.Player.URL);
+
+            File.WriteAllText("bad.xmi", "not music");
+            form.folderNames[0] = Path.GetFullPath("bad.xmi");
+            form.lstFiles.SelectedIndex = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => Application.OpenForms[Application.OpenForms.Count - 1].Close();
+            timer.Start();
+
+            Module1.StartProcessing();
+
+            timer.Stop();
+            Assert.Equal(n + 2, Module2.numXMI);
+            Assert.Equal(xmi + ";  " + new FileInfo(xmi).Length, form.ToolStripStatusLabel1.Text);
         }
     }
 }
