@@ -13,7 +13,6 @@ namespace XMIView
         /// Starts playback of the selected list entry; each call tears down and restarts both
         /// players.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
         public static void StartProcessing()
         {
             Module2.Player.controls.stop();
