@@ -19,9 +19,9 @@ namespace XMIView
 
             // The old music is stopped and the engine freed before re-initialising, so repeated
             // calls start from a fresh device at 44100 Hz.
-            Un4seen.BassMOD.BassMOD.BASSMOD_MusicStop();
-            Un4seen.BassMOD.BassMOD.BASSMOD_Free();
-            var r = Un4seen.BassMOD.BassMOD.BASSMOD_Init(-1, 44100, BASSInit.BASS_DEVICE_DEFAULT);
+            BassMOD.BASSMOD_MusicStop();
+            BassMOD.BASSMOD_Free();
+            var r = BassMOD.BASSMOD_Init(-1, 44100, BASSInit.BASS_DEVICE_DEFAULT);
 
 
             int numIndex = MyProject.Forms.Form1.lstFiles.SelectedIndex;
@@ -89,11 +89,11 @@ namespace XMIView
             MyProject.Forms.Form1.Button4.Enabled = true;
             MyProject.Forms.Form1.Button5.Enabled = true;
 
-            BassMOD.BASSMOD_MusicLoad(Module2.XmFileData, 0, Module2.XmFileData.Length, (Un4seen.BassMOD.BASSMusic)(Un4seen.BassMOD.BASSMusic.BASS_MUSIC_LOOP | Un4seen.BassMOD.BASSMusic.BASS_MUSIC_RAMPS | Un4seen.BassMOD.BASSMusic.BASS_MUSIC_CALCLEN | Un4seen.BassMOD.BASSMusic.BASS_MUSIC_SURROUND));
+            BassMOD.BASSMOD_MusicLoad(Module2.XmFileData, 0, Module2.XmFileData.Length, BASSMusic.BASS_MUSIC_LOOP | BASSMusic.BASS_MUSIC_RAMPS | BASSMusic.BASS_MUSIC_CALCLEN | BASSMusic.BASS_MUSIC_SURROUND);
             // Byte length to seconds, at 4 bytes per 16-bit stereo frame: 1,764,000 / 44100 / 4 =
             // 10.
-            string mysonglength = (Un4seen.BassMOD.BassMOD.BASSMOD_MusicGetLength(true) / 44100d / 4d).ToString();
-            Un4seen.BassMOD.BassMOD.BASSMOD_MusicPlay();
+            string mysonglength = (BassMOD.BASSMOD_MusicGetLength(true) / 44100d / 4d).ToString();
+            BassMOD.BASSMOD_MusicPlay();
             // Only reached after playback starts, so an early return reuses the same temp names.
             Module2.numXMI++;
         }
